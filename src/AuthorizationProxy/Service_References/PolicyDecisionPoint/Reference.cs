@@ -249,13 +249,14 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             try {
                 {
                     if (!CheckProxyInstance()) InitProxyInstance();
+                    System.ServiceModel.Channels.MessageBuffer buffer = request.CreateBufferedCopy(int.MaxValue);
                     try {
-                        return _instance.Channel.CheckAccess(request);
+                        return _instance.Channel.CheckAccess(buffer.CreateMessage());
                     }
                     catch (global::System.Exception e) {
                         if (CheckThrownException(e)) {
                             InitProxyInstance();
-                            return _instance.Channel.CheckAccess(request);
+                            return _instance.Channel.CheckAccess(buffer.CreateMessage());
                         }
                         else throw;
                     }
