@@ -20,9 +20,9 @@ namespace MinoTia.Security.PolicyDecisionPoint {
         private System.ServiceModel.Channels.Binding _binding;
 
         private bool CheckProxyInstance() {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -38,15 +38,15 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         private void InitProxyInstance() {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -68,15 +68,15 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         private bool CheckThrownException(global::System.Exception e) {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -89,15 +89,15 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         void global::System.IDisposable.Dispose() {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -106,15 +106,15 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public void Close() {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -128,15 +128,15 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public void Abort() {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -150,31 +150,31 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public AuthorizationServiceClient() {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 this._instance = this;
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public AuthorizationServiceClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 this._instance = this;
@@ -182,16 +182,16 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public AuthorizationServiceClient(string endpointConfigurationName, string remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 this._instance = this;
@@ -200,16 +200,16 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public AuthorizationServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 this._instance = this;
@@ -218,16 +218,16 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public AuthorizationServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 this._instance = this;
@@ -236,15 +236,15 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
 
         public System.ServiceModel.Channels.Message CheckAccess(System.ServiceModel.Channels.Message request) {
-            global::System.DateTime time1 = global::System.DateTime.UtcNow;
+            global::System.DateTime entryTime = global::System.DateTime.UtcNow;
             if (global::MinoTia.Tracing.IWTrace.IsEntryEnabled) {
-                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), time1);
+                global::MinoTia.Tracing.IWTrace.Entry(global::System.Reflection.MethodBase.GetCurrentMethod(), entryTime);
             }
             try {
                 {
@@ -264,7 +264,7 @@ namespace MinoTia.Security.PolicyDecisionPoint {
             }
             finally {
                 if (global::MinoTia.Tracing.IWTrace.IsExitEnabled) {
-                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, time1);
+                    global::MinoTia.Tracing.IWTrace.Exit(global::System.Reflection.MethodBase.GetCurrentMethod(), global::System.DateTime.UtcNow, entryTime);
                 }
             }
         }
